@@ -1,0 +1,60 @@
+using System;
+using UnityEngine;
+/// <summary>
+/// Button that asks another object to check the ad-removal state, then moves to its panel.
+/// </summary>
+[Serializable]
+public class GUIMainMenuRemoveAds : MonoBehaviour
+{
+	public GameObject objectToMove;
+	public GameObject movePosition;
+	public GameObject removeAdsObj;
+	public float rappLargSchermo;
+	public float larghezza;
+	public float altezza;
+	public Texture2D[] buttonUp;
+	public Texture2D[] buttonDown;
+	public int language;
+	public float rappAltLarg;
+	public float rappSchermoXPos;
+	public float rappSchermoYPos;
+	public float xPos;
+	public float yPos;
+	public virtual void Start()
+	{
+		language = PlayerPrefs.GetInt("Language", 0);
+		((Component) this).guiTexture.texture = buttonUp[language];
+		larghezza = ((float) Screen.width) * rappLargSchermo;
+		altezza = larghezza * rappAltLarg;
+		xPos = ((float) Screen.width) * rappSchermoXPos;
+		yPos = ((float) Screen.height) * rappSchermoYPos;
+		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+	}
+	/// <summary>
+	/// Position is set only in Start here, not every frame.
+	/// </summary>
+	public virtual void Update()
+	{
+		foreach (Touch ua in Input.touches)
+		{
+			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+				((Component) this).guiTexture.texture = buttonDown[language];
+			else
+				if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+				{
+					((Component) this).guiTexture.texture = buttonUp[language];
+					// The check is sent before the move, so the panel state is set when it comes
+					// into view.
+					removeAdsObj.SendMessage("CheckRemoveAds");
+					objectToMove.SendMessage("ChangePosition", movePosition.transform);
+				}
+				else
+					((Component) this).guiTexture.texture = buttonUp[language];
+		}
+		CheckLanguageTexture();
+	}
+	public virtual void CheckLanguageTexture()
+	{
+		language = PlayerPrefs.GetInt("Language", 0);
+	}
+}

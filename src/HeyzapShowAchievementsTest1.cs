@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class HeyzapShowAchievementsTest1 : MonoBehaviour{
+	
+	public float score;
+	public HeyzapShowAchievementsTest1 () {
+		score = 10;
+	}
+	
+	// Use this for initialization
+	public void Start () {
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+	
+		// Touch handling is in place but a completed tap does nothing.
+		foreach(Touch t in Input.touches){
+            if(guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended){
+                continue;
+            } else if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended){
+			}
+        }
+	
+	}
+}
