@@ -64,6 +64,8 @@ public class GameOverManagerOld : MonoBehaviour
 		// This local shadows the field, so the destroy loop below has to write this.i explicitly.
 		int i;
 		GameObject[] DestroyedSpawnTriggersORRoadTiles; //spawn triggers, roadtiles destroyed
+		// GameState has saved the lifetime totals by now, so the milestones are paid from them.
+		CheckAchievements();
 		i = UnityEngine.Random.Range(1, 4);
 		DestroyedSpawnTriggersORRoadTiles = null;
 		// Every object tagged DestroyOnGameOver is removed before any screen item is shown. An

@@ -11,7 +11,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public abstract class Scene
+public abstract class Scene : IDisposable
 {
 	// A closed loopback port: the web check answers "offline" and nothing leaves the machine.
 	public const string Offline = "http://127.0.0.1:9";
@@ -21,6 +21,12 @@ public abstract class Scene
 		Environment.SetEnvironmentVariable("http_proxy", Offline);
 		Player.Reset();
 		Screen.SetResolution(800, 480, false);
+	}
+
+	// A script that threw is logged and the frame went on, as in Unity; here that fails the test.
+	public void Dispose()
+	{
+		Assert.DoesNotContain(Player.log, line => line.Contains("Exception: "));
 	}
 
 	// A GUITexture object with T, its size and place set from screen ratios, and every texture field
