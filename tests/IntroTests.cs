@@ -9,7 +9,7 @@ public class IntroTests : Scene
 	IntroWarning warning;
 	GUIMainMenuLanguageButtonIntro[] buttons;
 
-	static Renderer Shown(string name)
+	static Renderer Drawn(string name)
 	{
 		GameObject gameObject = new GameObject(name);
 		return gameObject.AddComponent<Renderer>();
@@ -17,7 +17,7 @@ public class IntroTests : Scene
 
 	public IntroTests()
 	{
-		warning = Shown("IntroWarning").gameObject.AddComponent<IntroWarning>();
+		warning = Drawn("IntroWarning").gameObject.AddComponent<IntroWarning>();
 		warning.warningTexture = new[] { Showroom.Art("warning0"), Showroom.Art("warning1") };
 		warning.loadingTexture = new[] { Showroom.Art("loading0"), Showroom.Art("loading1") };
 		manager = new GameObject("IntroManager").AddComponent<IntroManager>();
@@ -30,7 +30,7 @@ public class IntroTests : Scene
 			button.gameObject.active = false;
 		}
 		manager.languageButtonsObj = buttons.Select(b => b.gameObject).ToArray();
-		logo = Shown("RenretoIntro").gameObject.AddComponent<RenretoIntro>();
+		logo = Drawn("RenretoIntro").gameObject.AddComponent<RenretoIntro>();
 		logo.introManagerObj = manager.gameObject;
 		logo.introWarningObj = warning.gameObject;
 	}

@@ -46,6 +46,13 @@ public abstract class Scene : IDisposable
 		return button;
 	}
 
+	// Sets a scene link the way the editor would, for buttons whose classes share field names.
+	public static T Set<T>(T target, string field, object value)
+	{
+		typeof(T).GetField(field).SetValue(target, value);
+		return target;
+	}
+
 	public static string Shown(Component component)
 	{
 		return component.guiTexture.texture.name;

@@ -207,6 +207,12 @@ namespace UnityEngine
 			set { gameObject.tag = value; }
 		}
 
+		public int layer
+		{
+			get { return gameObject.layer; }
+			set { gameObject.layer = value; }
+		}
+
 		public T GetComponent<T>() where T : class
 		{
 			return gameObject.GetComponent<T>();
