@@ -118,7 +118,7 @@ public class GameTests : Scene
 		Player.Frame();
 		string[] expected = Enumerable.Range(0, 8).Select(i => (i == 0 ? "A open " : "A road ") + (100 + 10 * i)).ToArray();
 		Assert.Equal(expected, Laid());
-		spawner.NextSpawn();
+		spawner.gameObject.SendMessage("NextSpawn");
 		Assert.Equal("A road 180", Laid().Last());
 		Assert.Equal(190, spawner.nextPos.z);
 	}
@@ -135,12 +135,12 @@ public class GameTests : Scene
 		{
 		}
 		Random.seed = seed;
-		spawner.NextSpawn();
+		spawner.gameObject.SendMessage("NextSpawn");
 		Assert.Equal("A close 180", Laid().Last());
 		Assert.Equal("B open", spawner.currentTypeRoad[0].name);
 		spawner.roadTypeProb = 1000000;
-		spawner.NextSpawn();
-		spawner.NextSpawn();
+		spawner.gameObject.SendMessage("NextSpawn");
+		spawner.gameObject.SendMessage("NextSpawn");
 		Assert.Equal(new[] { "B open 190", "B road 200" }, Laid().Skip(9));
 	}
 
@@ -275,12 +275,6 @@ public class GameTests : Scene
 	string Digits()
 	{
 		return Showroom.Read(coins.tensOfThousands, coins.thousand, coins.hundreds, coins.tens, coins.unit);
-	}
-
-	static void Wait(float seconds)
-	{
-		for (float t = 0; t < seconds - 0.001f; t += 0.05f)
-			Player.Frame(0.05f);
 	}
 
 	[Fact]

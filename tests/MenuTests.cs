@@ -33,12 +33,6 @@ public class MenuTests : Scene
 		return new Vector2(rect.x + rect.width / 2, rect.y + rect.height / 2);
 	}
 
-	static void Frames(int count)
-	{
-		for (int i = 0; i < count; i++)
-			Player.Frame(0.1f);
-	}
-
 	[Fact]
 	public void MenuButtonsMoveTheMenuToTheirPanelAndBackGoesHome()
 	{
@@ -62,12 +56,12 @@ public class MenuTests : Scene
 		Player.Touch(Centre(buttons[0].guiTexture), TouchPhase.Ended);
 		Player.Frame();
 		Assert.Equal("buttonUp0", Shown(buttons[0]));
-		Frames(60);
+		Wait(6);
 		Assert.Equal(10, group.transform.position.x, 2);
 
 		for (int i = 1; i < buttons.Length; i++)
 			Player.Tap(buttons[i].guiTexture);
-		Frames(100);
+		Wait(10);
 		Assert.Equal(40, group.transform.position.x, 2);
 		Assert.Equal(30, title.transform.position.x, 2);
 

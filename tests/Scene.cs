@@ -58,6 +58,12 @@ public abstract class Scene : IDisposable
 		return component.guiTexture.texture.name;
 	}
 
+	public static void Wait(float seconds)
+	{
+		for (float t = 0; t < seconds - 0.001f; t += 0.05f)
+			Player.Frame(0.05f);
+	}
+
 	// Runs frames until the condition holds, as a web answer takes real time.
 	public static void FramesUntil(Func<bool> done)
 	{
@@ -94,8 +100,9 @@ public abstract class Scene : IDisposable
 						stream.Write(answer, 0, answer.Length);
 					}
 			}
-			catch (SocketException)
+			catch (Exception)
 			{
+				// Stopped by Dispose.
 			}
 		}
 
