@@ -56,15 +56,11 @@ namespace UnityEngine
 	{
 	}
 
+	// Blank placeholder art: only its name tells what it shows.
 	public sealed class Texture2D : Texture
 	{
-		public readonly int width;
-		public readonly int height;
-
 		public Texture2D(int width, int height)
 		{
-			this.width = width;
-			this.height = height;
 		}
 	}
 
