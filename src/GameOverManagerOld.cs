@@ -346,13 +346,12 @@ public class GameOverManagerOld : MonoBehaviour
 											{
 												if (totalJumpHeight >= 10)
 												{
-													// The tier-1 branch uses a stricter test than the
-													// others and writes no tier value.
 													limit = 1;
-													if (PlayerPrefs.GetInt("TotalJumpHeightACH", 0) < limit - 1)
+													if (PlayerPrefs.GetInt("TotalJumpHeightACH", 0) <= limit - 1)
 													{
 														PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins", 5000) + coinsReward[i]);
 													}
+													PlayerPrefs.SetInt("TotalJumpHeightACH", 1);
 												}
 											}
 										}
@@ -580,10 +579,11 @@ public class GameOverManagerOld : MonoBehaviour
 												if (totalJumpDistance >= 50)
 												{
 													limit = 1;
-													if (PlayerPrefs.GetInt("TotalJumpDistanceACH", 0) < limit - 1)
+													if (PlayerPrefs.GetInt("TotalJumpDistanceACH", 0) <= limit - 1)
 													{
 														PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins", 5000) + coinsReward[i]);
 													}
+													PlayerPrefs.SetInt("TotalJumpDistanceACH", 1);
 												}
 											}
 										}
@@ -811,10 +811,11 @@ public class GameOverManagerOld : MonoBehaviour
 												if (totalDistance >= 500)
 												{
 													limit = 1;
-													if (PlayerPrefs.GetInt("TotalDistanceACH", 0) < limit - 1)
+													if (PlayerPrefs.GetInt("TotalDistanceACH", 0) <= limit - 1)
 													{
 														PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins", 5000) + coinsReward[i]);
 													}
+													PlayerPrefs.SetInt("TotalDistanceACH", 1);
 												}
 											}
 										}
@@ -1042,10 +1043,11 @@ public class GameOverManagerOld : MonoBehaviour
 												if (totalNearbyCars >= 5)
 												{
 													limit = 1;
-													if (PlayerPrefs.GetInt("TotalNearbyCarsACH", 0) < limit - 1)
+													if (PlayerPrefs.GetInt("TotalNearbyCarsACH", 0) <= limit - 1)
 													{
 														PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins", 5000) + coinsReward[i]);
 													}
+													PlayerPrefs.SetInt("TotalNearbyCarsACH", 1);
 												}
 											}
 										}
@@ -1273,10 +1275,11 @@ public class GameOverManagerOld : MonoBehaviour
 												if (totalCollectedCoins >= 10)
 												{
 													limit = 1;
-													if (PlayerPrefs.GetInt("TotalCollectedCoinsACH", 0) < limit - 1)
+													if (PlayerPrefs.GetInt("TotalCollectedCoinsACH", 0) <= limit - 1)
 													{
 														PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins", 5000) + coinsReward[i]);
 													}
+													PlayerPrefs.SetInt("TotalCollectedCoinsACH", 1);
 												}
 											}
 										}
