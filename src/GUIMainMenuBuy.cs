@@ -80,14 +80,16 @@ public class GUIMainMenuBuy : MonoBehaviour
 				guiTexture.texture = buttonUp[language];
 			}
 		}
-		// This resets the texture to buttonUp every frame, so the pressed look set above never
-		// reaches the screen.
+		// With no touch, the up texture follows the saved language.
 		CheckLanguageTexture();
 	}
 
 	public virtual void CheckLanguageTexture()
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
-		guiTexture.texture = buttonUp[language];
+		if (Input.touchCount == 0)
+		{
+			guiTexture.texture = buttonUp[language];
+		}
 	}
 }

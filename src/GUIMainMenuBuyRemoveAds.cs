@@ -83,13 +83,16 @@ public class GUIMainMenuBuyRemoveAds : MonoBehaviour
 				guiTexture.texture = buttonUp[language];
 			}
 		}
-		// Resets to the up texture every frame, overriding the pressed look set in the touch loop.
+		// With no touch, the up texture follows the saved language.
 		CheckLanguageTexture();
 	}
 
 	public virtual void CheckLanguageTexture()
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
-		guiTexture.texture = buttonUp[language];
+		if (Input.touchCount == 0)
+		{
+			guiTexture.texture = buttonUp[language];
+		}
 	}
 }

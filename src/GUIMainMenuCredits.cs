@@ -78,6 +78,10 @@ public class GUIMainMenuCredits : MonoBehaviour {
 	public void CheckLanguageTexture() {
 		//CHECK IF ENGLISH OR ITALIAN IS THE CHOSEN LANGUAGE
 		language = PlayerPrefs.GetInt("Language", 0);
+		//NO TOUCH: SHOW THE UP IMAGE OF THAT LANGUAGE
+		if (Input.touchCount == 0) {
+			guiTexture.texture = buttonUp[language];
+		}
 	}
 	
 }

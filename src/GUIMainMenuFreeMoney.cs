@@ -65,6 +65,8 @@ public class GUIMainMenuFreeMoney : MonoBehaviour
 	public virtual void CheckLanguageTexture()
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
+		if (Input.touchCount == 0)
+			((Component) this).guiTexture.texture = buttonUp[language];
 	}
 	public virtual System.Collections.IEnumerator ChekInternet()
 	{

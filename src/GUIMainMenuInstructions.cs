@@ -61,5 +61,7 @@ public class GUIMainMenuInstructions : MonoBehaviour
 	public virtual void CheckLanguageTexture()
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
+		if (Input.touchCount == 0)
+			((Component) this).guiTexture.texture = buttonUp[language];
 	}
 }

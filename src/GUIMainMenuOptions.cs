@@ -59,5 +59,7 @@ public class GUIMainMenuOptions : MonoBehaviour
 	public virtual void CheckLanguageTexture()
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
+		if (Input.touchCount == 0)
+			((Component) this).guiTexture.texture = buttonUp[language];
 	}
 }

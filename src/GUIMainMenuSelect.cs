@@ -69,5 +69,9 @@ public class GUIMainMenuSelect : MonoBehaviour
 	public virtual void CheckLanguageTexture()
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
+		if(Input.touchCount == 0)
+		{
+			guiTexture.texture = buttonUp[language];
+		}
 	}
 }

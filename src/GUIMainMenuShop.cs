@@ -60,6 +60,8 @@ public class GUIMainMenuShop : MonoBehaviour
 	public virtual void CheckLanguageTexture()
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
+		if (Input.touchCount == 0)
+			((Component) this).guiTexture.texture = buttonUp[language];
 	}
 	/// <summary>
 	/// Entry point for SendMessage from other objects: moves to the shop without a touch and
