@@ -62,7 +62,7 @@ public class GUIMainMenu : MonoBehaviour {
 	
 		// A release over the button only restores the up image; this button starts no action.
 		foreach (Touch i in Input.touches) {
-			if (guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended) {
+			if (guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended && i.phase != TouchPhase.Canceled) {
 				//BUTTON CLICKED
 				guiTexture.texture = buttonDown[0];	
 			} else if (guiTexture.HitTest(i.position) && i.phase == TouchPhase.Ended) {

@@ -79,7 +79,7 @@ public class GUIMainMenuBack : MonoBehaviour {
 		}
 		
 		foreach (Touch i in Input.touches) {
-			if (guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended) {
+			if (guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended && i.phase != TouchPhase.Canceled) {
 				//BUTTON CLICKED
 				guiTexture.texture = buttonDown[0];	
 			} else if (guiTexture.HitTest(i.position) && i.phase == TouchPhase.Ended) {

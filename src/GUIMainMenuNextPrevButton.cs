@@ -44,7 +44,7 @@ public class GUIMainMenuNextPrevButton : MonoBehaviour
 		for(int touchCount = touches.Length; j < touchCount; j++)
 		{
 			i = touches[j];
-			if(guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended)
+			if(guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended && i.phase != TouchPhase.Canceled)
 			{
 				guiTexture.texture = buttonDown;
 			}

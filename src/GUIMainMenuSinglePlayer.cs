@@ -33,7 +33,7 @@ public class GUIMainMenuSinglePlayer : MonoBehaviour
 	{
 		foreach (Touch ua in Input.touches)
 		{
-			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase != TouchPhase.Ended && ua.phase != TouchPhase.Canceled)
 				((Component) this).guiTexture.texture = buttonDown[0];
 			else
 				if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase == TouchPhase.Ended)

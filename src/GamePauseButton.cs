@@ -77,7 +77,7 @@ public class GamePauseButton : MonoBehaviour {
 		foreach(Touch t in Input.touches){
             // Pressed texture while a touch is held on the button; pause is requested only when
             // the touch lifts over it.
-            if(guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended){
+            if(guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled){
                 guiTexture.texture = buttonDown;
             } else if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended){
 				

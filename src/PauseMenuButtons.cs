@@ -58,7 +58,7 @@ public class PauseMenuButtons : MonoBehaviour {
 		
 		
 		foreach(Touch t in Input.touches){
-            if(guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended){
+            if(guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled){
                 guiTexture.texture = buttonDown[language];
             } else if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended){
 				// buttonOrder 0 resumes, 1 restarts the current scene, and any other value quits
