@@ -51,13 +51,13 @@ public class BreaksNumbers : MonoBehaviour
 
 	public virtual void Start()
 	{
-		larghezza = (float)Screen.width * rappLargSchermo;
+		larghezza = Screen.width * rappLargSchermo;
 		// X offsets are negative multiples of the digit width, laid right to left; these Rects
 		// only fit a texture whose own position puts them on screen.
-		thousand.guiTexture.pixelInset = new Rect(0 - larghezza * 4 - (float)Screen.height / 70, (float)Screen.height - larghezza - (float)adHeight - (float)Screen.height / 70 - (float)Screen.height / yOffset, larghezza, larghezza);
-		hundreds.guiTexture.pixelInset = new Rect(0 - larghezza * 3 - (float)Screen.height / 70, (float)Screen.height - larghezza - (float)adHeight - (float)Screen.height / 70 - (float)Screen.height / yOffset, larghezza, larghezza);
-		tens.guiTexture.pixelInset = new Rect(0 - larghezza * 2 - (float)Screen.height / 70, (float)Screen.height - larghezza - (float)adHeight - (float)Screen.height / 70 - (float)Screen.height / yOffset, larghezza, larghezza);
-		unit.guiTexture.pixelInset = new Rect(0 - larghezza * 1 - (float)Screen.height / 70, (float)Screen.height - larghezza - (float)adHeight - (float)Screen.height / 70 - (float)Screen.height / yOffset, larghezza, larghezza);
+		thousand.guiTexture.pixelInset = new Rect(0 - larghezza * 4 - (float)Screen.height / 70, Screen.height - larghezza - adHeight - (float)Screen.height / 70 - Screen.height / yOffset, larghezza, larghezza);
+		hundreds.guiTexture.pixelInset = new Rect(0 - larghezza * 3 - (float)Screen.height / 70, Screen.height - larghezza - adHeight - (float)Screen.height / 70 - Screen.height / yOffset, larghezza, larghezza);
+		tens.guiTexture.pixelInset = new Rect(0 - larghezza * 2 - (float)Screen.height / 70, Screen.height - larghezza - adHeight - (float)Screen.height / 70 - Screen.height / yOffset, larghezza, larghezza);
+		unit.guiTexture.pixelInset = new Rect(0 - larghezza * 1 - (float)Screen.height / 70, Screen.height - larghezza - adHeight - (float)Screen.height / 70 - Screen.height / yOffset, larghezza, larghezza);
 		UpdateDisplayedBreaks();
 	}
 
@@ -75,7 +75,7 @@ public class BreaksNumbers : MonoBehaviour
 	{
 		// Base brakes plus the saved upgrade, truncated to int; e.g. 900 base + 150.7 saved shows
 		// 1050.
-		breakToShow = (int)((float)carsBreaks[carIndex] + PlayerPrefs.GetFloat(carsKey[carIndex] + "BreakTorque", 0f));
+		breakToShow = (int)(carsBreaks[carIndex] + PlayerPrefs.GetFloat(carsKey[carIndex] + "BreakTorque", 0f));
 		j = 0;
 		tempString = breakToShow.ToString();
 		// Digits are stored least significant first: 1050 gives unitsBreaks {0,5,0,1}.

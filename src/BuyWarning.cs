@@ -39,18 +39,18 @@ public class BuyWarning : MonoBehaviour
 		language = PlayerPrefs.GetInt("Language", 0);
 		// The language id indexes warningTexture directly, so every language needs an entry.
 		guiTexture.texture = warningTexture[language];
-		larghezza = (float)Screen.width * rappLargSchermo;
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
-		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - (float)adHeight, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - adHeight, larghezza, altezza);
 	}
 
 	public virtual void Update()
 	{
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
-		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - (float)adHeight, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - adHeight, larghezza, altezza);
 		// A touch ending over the warning deactivates it; once inactive, Update stops running.
 		for (int i = 0; i < Input.touches.Length; i++)
 		{

@@ -46,17 +46,17 @@ public class GUIMainMenuBuy : MonoBehaviour
 		// buttonUp and buttonDown are both indexed by language id and must hold one texture per
 		// language.
 		guiTexture.texture = buttonUp[language];
-		larghezza = (float)Screen.width * rappLargSchermo;
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 
 	public virtual void Update()
 	{
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 		for (int i = 0; i < Input.touches.Length; i++)
 		{

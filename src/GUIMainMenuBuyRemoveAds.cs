@@ -45,10 +45,10 @@ public class GUIMainMenuBuyRemoveAds : MonoBehaviour
 		language = PlayerPrefs.GetInt("Language", 0);
 		// Textures are indexed by the saved language id; both arrays need an entry per language.
 		guiTexture.texture = buttonUp[language];
-		larghezza = (float)Screen.width * rappLargSchermo;
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 		// Only checked at start, so a purchase made while the menu is open leaves the button
 		// visible until the scene reloads.
@@ -60,8 +60,8 @@ public class GUIMainMenuBuyRemoveAds : MonoBehaviour
 
 	public virtual void Update()
 	{
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 		// A touch ending over the button sends eventName to actionObj, which needs a method by
 		// that name.

@@ -29,36 +29,36 @@ public class GUIMainMenuFreeMoney : MonoBehaviour
 	public virtual void Start()
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
-		((Component) this).guiTexture.texture = buttonUp[language];
+		guiTexture.texture = buttonUp[language];
 		// Width is a fraction of screen width and height follows from width, so aspect is kept;
 		// e.g. 800 px wide at 0.25 gives 200, and a ratio of 0.5 gives 100 tall.
-		larghezza = ((float) Screen.width) * rappLargSchermo;
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 	public virtual void Update()
 	{
 		// Position is recomputed every frame so rotation or a resize re-centres the button, while
 		// its size stays as set in Start.
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 		foreach (Touch ua in Input.touches)
 		{
-			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase != TouchPhase.Ended)
-				((Component) this).guiTexture.texture = buttonDown[language];
+			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+				guiTexture.texture = buttonDown[language];
 			else
-				if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+				if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
 				{
-					((Component) this).guiTexture.texture = buttonUp[language];
+					guiTexture.texture = buttonUp[language];
 					// Each ended touch on the button starts its own check, so quick repeated taps
 					// can run several requests at once.
 					StartCoroutine(ChekInternet());
 				}
 				else
-					((Component) this).guiTexture.texture = buttonUp[language];
+					guiTexture.texture = buttonUp[language];
 		}
 		CheckLanguageTexture();
 	}
@@ -66,7 +66,7 @@ public class GUIMainMenuFreeMoney : MonoBehaviour
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
 		if (Input.touchCount == 0)
-			((Component) this).guiTexture.texture = buttonUp[language];
+			guiTexture.texture = buttonUp[language];
 	}
 	public virtual System.Collections.IEnumerator ChekInternet()
 	{
@@ -93,6 +93,6 @@ public class GUIMainMenuFreeMoney : MonoBehaviour
 		{
 			objsToDeactivate[i].active = false;
 		}
-		((Component) this).gameObject.active = false;
+		gameObject.active = false;
 	}
 }

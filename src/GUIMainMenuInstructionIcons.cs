@@ -37,10 +37,10 @@ public class GUIMainMenuInstructionIcons : MonoBehaviour
 		guiTexture.texture = instructionIcon;
 		// Width and height are computed once, so a later screen size change moves the icon but
 		// does not resize it.
-		larghezza = (float)Screen.width * rappLargSchermo;
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 
@@ -48,8 +48,8 @@ public class GUIMainMenuInstructionIcons : MonoBehaviour
 	{
 		// Position is recomputed every frame so the icon stays anchored if the screen size
 		// changes.
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 }

@@ -37,19 +37,19 @@ public class GUIMainMenuInstructionWords : MonoBehaviour
 		language = PlayerPrefs.GetInt("Language", 0);
 		// The language id indexes instructionWord directly; a missing entry throws at startup.
 		guiTexture.texture = instructionWord[language];
-		larghezza = (float)Screen.width * rappLargSchermo;
+		larghezza = Screen.width * rappLargSchermo;
 		// Unlike the other elements this divides by a width/height ratio: width 300 with
 		// rappLargSchermo ratio 3 gives height 100.
 		altezza = larghezza / rappLargAlt;
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 
 	public virtual void Update()
 	{
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 		// Polled every frame so the text follows a language picked elsewhere in the menu.
 		CheckLanguageTexture();

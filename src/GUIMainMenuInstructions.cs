@@ -27,32 +27,32 @@ public class GUIMainMenuInstructions : MonoBehaviour
 		// The saved language indexes buttonUp and buttonDown, so both arrays need an entry for
 		// every language value that can be saved.
 		language = PlayerPrefs.GetInt("Language", 0);
-		((Component) this).guiTexture.texture = buttonUp[language];
-		larghezza = ((float) Screen.width) * rappLargSchermo;
+		guiTexture.texture = buttonUp[language];
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 	public virtual void Update()
 	{
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 		foreach (Touch ua in Input.touches)
 		{
-			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase != TouchPhase.Ended)
-				((Component) this).guiTexture.texture = buttonDown[language];
+			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+				guiTexture.texture = buttonDown[language];
 			else
-				if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+				if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
 				{
-					((Component) this).guiTexture.texture = buttonUp[language];
+					guiTexture.texture = buttonUp[language];
 					// The receiver must have a ChangePosition method taking a Transform, or the
 					// message raises an error.
 					objectToMove.SendMessage("ChangePosition", movePosition.transform);
 				}
 				else
-					((Component) this).guiTexture.texture = buttonUp[language];
+					guiTexture.texture = buttonUp[language];
 		}
 		// Re-reading the language each frame lets the next texture swap follow a change made
 		// elsewhere.
@@ -62,6 +62,6 @@ public class GUIMainMenuInstructions : MonoBehaviour
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
 		if (Input.touchCount == 0)
-			((Component) this).guiTexture.texture = buttonUp[language];
+			guiTexture.texture = buttonUp[language];
 	}
 }

@@ -35,20 +35,20 @@ public class GUIMainMenuLanguage : MonoBehaviour
 		language = PlayerPrefs.GetInt("Language", 0);
 		// Indexed by the saved language id, so languageGUI needs one texture per language.
 		guiTexture.texture = languageGUI[language];
-		larghezza = (float)Screen.width * rappLargSchermo;
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
 		// adHeight shifts the element down to leave room; with yPos 400, altezza 60, adHeight 50
 		// the bottom edge sits at 320.
-		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - (float)adHeight, larghezza, altezza);
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - adHeight, larghezza, altezza);
 	}
 
 	public virtual void Update()
 	{
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
-		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - (float)adHeight, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - adHeight, larghezza, altezza);
 		// Re-checked each frame so the heading switches when a language button is pressed.
 		CheckLanguageTexture();
 	}

@@ -49,18 +49,18 @@ public class GUIMainMenuLanguageButtonIntro : MonoBehaviour
 		{
 			guiTexture.texture = languageGUI[0];
 		}
-		larghezza = (float)Screen.width * rappLargSchermo;
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
-		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - (float)adHeight, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - adHeight, larghezza, altezza);
 	}
 
 	public virtual void Update()
 	{
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
-		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - (float)adHeight, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - adHeight, larghezza, altezza);
 		// Only touches that end over the button count; each such touch sends its own message.
 		for (int i = 0; i < Input.touches.Length; i++)
 		{

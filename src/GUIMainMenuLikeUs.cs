@@ -26,27 +26,27 @@ public class GUIMainMenuLikeUs : MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		((Component) this).guiTexture.texture = likeCoins;
-		larghezza = ((float) Screen.width) * rappLargSchermo;
+		guiTexture.texture = likeCoins;
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 	public virtual void Update()
 	{
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 		foreach (Touch ua in Input.touches)
 		{
-			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
 			{
 				// A touch still down on the button does nothing here; only a touch ending on it
 				// counts.
 				continue;
 			}
-			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+			if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
 				Clicked();
 		}
 	}
@@ -61,9 +61,9 @@ public class GUIMainMenuLikeUs : MonoBehaviour
 		// This runs whether or not the request succeeded, so the texture follows the flag even
 		// offline.
 		if (PlayerPrefs.GetInt("LikeFacebook", 0) != 0)
-			((Component) this).guiTexture.texture = like;
+			guiTexture.texture = like;
 		else
-			((Component) this).guiTexture.texture = likeCoins;
+			guiTexture.texture = likeCoins;
 	}
 	public virtual void Clicked()
 	{
@@ -75,7 +75,7 @@ public class GUIMainMenuLikeUs : MonoBehaviour
 			PlayerPrefs.SetInt("LikeFacebook", 1);
 			totalCoins += 2500;
 			PlayerPrefs.SetInt("TotalCoins", totalCoins);
-			((Component) this).guiTexture.texture = like;
+			guiTexture.texture = like;
 		}
 		Application.OpenURL("http://www.facebook.com/renreto");
 	}

@@ -20,27 +20,27 @@ public class GUIMainMenuLikeUsNoMoney : MonoBehaviour
 	public Texture2D like;
 	public virtual void Start()
 	{
-		((Component) this).guiTexture.texture = like;
-		larghezza = ((float) Screen.width) * rappLargSchermo;
+		guiTexture.texture = like;
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 	public virtual void Update()
 	{
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 		foreach (Touch ua in Input.touches)
 		{
-			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
 			{
 				// Touches still down are skipped, so the page opens only once, when the touch
 				// lifts.
 				continue;
 			}
-			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+			if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
 				Clicked();
 		}
 	}

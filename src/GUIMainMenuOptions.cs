@@ -27,31 +27,31 @@ public class GUIMainMenuOptions : MonoBehaviour
 		// The language value indexes buttonUp and buttonDown, so an index past either array
 		// throws.
 		language = PlayerPrefs.GetInt("Language", 0);
-		((Component) this).guiTexture.texture = buttonUp[language];
-		larghezza = ((float) Screen.width) * rappLargSchermo;
+		guiTexture.texture = buttonUp[language];
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 	public virtual void Update()
 	{
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 		foreach (Touch ua in Input.touches)
 		{
-			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase != TouchPhase.Ended)
-				((Component) this).guiTexture.texture = buttonDown[language];
+			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+				guiTexture.texture = buttonDown[language];
 			else
-				if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+				if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
 				{
-					((Component) this).guiTexture.texture = buttonUp[language];
+					guiTexture.texture = buttonUp[language];
 					// The target needs a ChangePosition method taking a Transform.
 					objectToMove.SendMessage("ChangePosition", movePosition.transform);
 				}
 				else
-					((Component) this).guiTexture.texture = buttonUp[language];
+					guiTexture.texture = buttonUp[language];
 		}
 		// The language is refreshed after the touch loop, so a change applies from the next frame.
 		CheckLanguageTexture();
@@ -60,6 +60,6 @@ public class GUIMainMenuOptions : MonoBehaviour
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
 		if (Input.touchCount == 0)
-			((Component) this).guiTexture.texture = buttonUp[language];
+			guiTexture.texture = buttonUp[language];
 	}
 }

@@ -27,26 +27,26 @@ public class GUIMainMenuPlayVideo : MonoBehaviour
 	public virtual void Start()
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
-		((Component) this).guiTexture.texture = playTexture[language];
-		larghezza = ((float) Screen.width) * rappLargSchermo;
+		guiTexture.texture = playTexture[language];
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 	public virtual void Update()
 	{
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 		foreach (Touch ua in Input.touches)
 		{
-			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
 			{
 				continue;
 			}
-			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase == TouchPhase.Ended)
-				((Component) this).gameObject.SendMessage("PlayVideo");
+			if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+				gameObject.SendMessage("PlayVideo");
 		}
 		CheckLanguageTexture();
 	}
@@ -57,6 +57,6 @@ public class GUIMainMenuPlayVideo : MonoBehaviour
 	public virtual void CheckLanguageTexture()
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
-		((Component) this).guiTexture.texture = playTexture[language];
+		guiTexture.texture = playTexture[language];
 	}
 }

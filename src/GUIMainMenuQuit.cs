@@ -24,12 +24,12 @@ public class GUIMainMenuQuit : MonoBehaviour
 		// The menu's position is stored at start but not used anywhere in this class.
 		menuStartPos = menuObj.position;
 		language = PlayerPrefs.GetInt("Language", 0);
-		((Component) this).guiTexture.texture = buttonUp[language];
-		larghezza = ((float) Screen.width) * rappLargSchermo;
+		guiTexture.texture = buttonUp[language];
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 	/// <summary>
 	/// No per-frame repositioning happens here, so the button stays where Start put it even if the
@@ -39,18 +39,18 @@ public class GUIMainMenuQuit : MonoBehaviour
 	{
 		foreach (Touch ua in Input.touches)
 		{
-			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase != TouchPhase.Ended)
-				((Component) this).guiTexture.texture = buttonDown[language];
+			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+				guiTexture.texture = buttonDown[language];
 			else
-				if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+				if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
 				{
-					((Component) this).guiTexture.texture = buttonUp[language];
+					guiTexture.texture = buttonUp[language];
 					// Application.Quit does nothing in the editor or on platforms where quitting
 					// is not supported.
 					Application.Quit();
 				}
 				else
-					((Component) this).guiTexture.texture = buttonUp[language];
+					guiTexture.texture = buttonUp[language];
 		}
 		CheckLanguageTexture();
 	}
@@ -58,6 +58,6 @@ public class GUIMainMenuQuit : MonoBehaviour
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
 		if (Input.touchCount == 0)
-			((Component) this).guiTexture.texture = buttonUp[language];
+			guiTexture.texture = buttonUp[language];
 	}
 }

@@ -23,12 +23,12 @@ public class GUIMainMenuRemoveAds : MonoBehaviour
 	public virtual void Start()
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
-		((Component) this).guiTexture.texture = buttonUp[language];
-		larghezza = ((float) Screen.width) * rappLargSchermo;
+		guiTexture.texture = buttonUp[language];
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 	/// <summary>
 	/// Position is set only in Start here, not every frame.
@@ -37,19 +37,19 @@ public class GUIMainMenuRemoveAds : MonoBehaviour
 	{
 		foreach (Touch ua in Input.touches)
 		{
-			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase != TouchPhase.Ended)
-				((Component) this).guiTexture.texture = buttonDown[language];
+			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+				guiTexture.texture = buttonDown[language];
 			else
-				if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+				if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
 				{
-					((Component) this).guiTexture.texture = buttonUp[language];
+					guiTexture.texture = buttonUp[language];
 					// The check is sent before the move, so the panel state is set when it comes
 					// into view.
 					removeAdsObj.SendMessage("CheckRemoveAds");
 					objectToMove.SendMessage("ChangePosition", movePosition.transform);
 				}
 				else
-					((Component) this).guiTexture.texture = buttonUp[language];
+					guiTexture.texture = buttonUp[language];
 		}
 		CheckLanguageTexture();
 	}
@@ -57,6 +57,6 @@ public class GUIMainMenuRemoveAds : MonoBehaviour
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
 		if (Input.touchCount == 0)
-			((Component) this).guiTexture.texture = buttonUp[language];
+			guiTexture.texture = buttonUp[language];
 	}
 }

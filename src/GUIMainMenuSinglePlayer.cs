@@ -22,23 +22,23 @@ public class GUIMainMenuSinglePlayer : MonoBehaviour
 	public GameObject tipObj;
 	public virtual void Start()
 	{
-		((Component) this).guiTexture.texture = buttonUp[0];
-		larghezza = ((float) Screen.width) * rappLargSchermo;
+		guiTexture.texture = buttonUp[0];
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 	public virtual void Update()
 	{
 		foreach (Touch ua in Input.touches)
 		{
-			if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase != TouchPhase.Ended && ua.phase != TouchPhase.Canceled)
-				((Component) this).guiTexture.texture = buttonDown[0];
+			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended && ua.phase != TouchPhase.Canceled)
+				guiTexture.texture = buttonDown[0];
 			else
-				if (((GUIElement) ((Component) this).guiTexture).HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+				if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
 				{
-					((Component) this).guiTexture.texture = buttonUp[0];
+					guiTexture.texture = buttonUp[0];
 					// Without a SelectedCar key a warning is shown and the menu is hidden instead
 					// of loading.
 					if (!PlayerPrefs.HasKey("SelectedCar"))
@@ -50,7 +50,7 @@ public class GUIMainMenuSinglePlayer : MonoBehaviour
 						tipObj.SendMessage("LoadNewLevel");
 				}
 				else
-					((Component) this).guiTexture.texture = buttonUp[0];
+					guiTexture.texture = buttonUp[0];
 		}
 	}
 	public virtual void DeactivateObjects()
@@ -59,6 +59,6 @@ public class GUIMainMenuSinglePlayer : MonoBehaviour
 		{
 			objsToDeactivate[i].active = false;
 		}
-		((Component) this).gameObject.active = false;
+		gameObject.active = false;
 	}
 }

@@ -35,19 +35,19 @@ public class GUIMainMenuSounds : MonoBehaviour
 		language = PlayerPrefs.GetInt("Language", 0);
 		// The saved language id indexes soundsGUI directly; an id past the array end throws.
 		guiTexture.texture = soundsGUI[language];
-		larghezza = (float)Screen.width * rappLargSchermo;
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
 		// Size is computed once at start; only position tracks screen changes in Update.
-		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - (float)adHeight, larghezza, altezza);
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - adHeight, larghezza, altezza);
 	}
 
 	public virtual void Update()
 	{
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
-		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - (float)adHeight, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - adHeight, larghezza, altezza);
 		// Polled every frame so the label follows a language change made elsewhere.
 		CheckLanguageTexture();
 	}

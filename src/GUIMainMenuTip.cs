@@ -21,20 +21,20 @@ public class GUIMainMenuTip : MonoBehaviour
 	public virtual void Start()
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
-		((Component) this).guiTexture.texture = instructionWord[language];
-		larghezza = ((float) Screen.width) * rappLargSchermo;
+		guiTexture.texture = instructionWord[language];
+		larghezza = Screen.width * rappLargSchermo;
 		// Height is derived from width by this ratio, so the label's proportions do not depend on
 		// screen height.
 		altezza = larghezza * rappLargAlt;
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	}
 	public virtual void Update()
 	{
-		xPos = ((float) Screen.width) * rappSchermoXPos;
-		yPos = ((float) Screen.height) * rappSchermoYPos;
-		((Component) this).guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 		CheckLanguageTexture();
 	}
 	/// <summary>
@@ -43,6 +43,6 @@ public class GUIMainMenuTip : MonoBehaviour
 	public virtual void CheckLanguageTexture()
 	{
 		language = PlayerPrefs.GetInt("Language", 0);
-		((Component) this).guiTexture.texture = instructionWord[language];
+		guiTexture.texture = instructionWord[language];
 	}
 }

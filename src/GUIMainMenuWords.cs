@@ -39,20 +39,20 @@ public class GUIMainMenuWords : MonoBehaviour
 		// for every language id.
 		language = PlayerPrefs.GetInt("Language", 0);
 		guiTexture.texture = wordsTexture[language];
-		larghezza = (float)Screen.width * rappLargSchermo;
+		larghezza = Screen.width * rappLargSchermo;
 		altezza = larghezza * rappAltLarg;
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
 		// Size is fixed here; only position follows the screen. With altezza 40, adHeight 50,
 		// wordOrder 2: y = yPos - 40 - 50 - 80.
-		guiTexture.pixelInset = new Rect(xPos, yPos - altezza - (float)adHeight - altezza * wordOrder, larghezza, altezza);
+		guiTexture.pixelInset = new Rect(xPos, yPos - altezza - adHeight - altezza * wordOrder, larghezza, altezza);
 	}
 
 	public virtual void Update()
 	{
-		xPos = (float)Screen.width * rappSchermoXPos;
-		yPos = (float)Screen.height * rappSchermoYPos;
-		guiTexture.pixelInset = new Rect(xPos, yPos - altezza - (float)adHeight - altezza * wordOrder, larghezza, altezza);
+		xPos = Screen.width * rappSchermoXPos;
+		yPos = Screen.height * rappSchermoYPos;
+		guiTexture.pixelInset = new Rect(xPos, yPos - altezza - adHeight - altezza * wordOrder, larghezza, altezza);
 		// Re-reads the language every frame so a change made by another button shows at once.
 		CheckLanguageTexture();
 	}

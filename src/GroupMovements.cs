@@ -20,7 +20,7 @@ public class GroupMovements : MonoBehaviour
 	public virtual void Update()
 	{
 		// maxSpeed caps the glide speed regardless of how far away the target is.
-		transform.position = Vector3.SmoothDamp(transform.position, movePosition.position, ref velocity, smoothTime, (float)maxSpeed);
+		transform.position = Vector3.SmoothDamp(transform.position, movePosition.position, ref velocity, smoothTime, maxSpeed);
 	}
 
 	public virtual void ChangePosition(Transform newPosition)

@@ -59,7 +59,7 @@ public class ShowCoinsNumber : MonoBehaviour
 		{
 			adHeight = 90;
 		}
-		adHeight = ((int)(adHeight * density));
+		adHeight = (int)(adHeight * density);
 		larghezza = Screen.width * rappLargSchermo;
 		xPos = Screen.width * rappSchermoXPos;
 		yPos = Screen.height * rappSchermoYPos;
