@@ -62,11 +62,11 @@ public class FreeMoneyWarning : MonoBehaviour {
 		//INITIAL WORKING POSITION
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - adHeight, larghezza, altezza);
 	
-		foreach (Touch i in Input.touches) {
+		foreach (Touch t in Input.touches) {
 			// The empty branch ignores touches still in progress; only a touch ending on the
 			// warning hides it.
-			if (guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended) {
-			} else if (guiTexture.HitTest(i.position) && i.phase == TouchPhase.Ended) {
+			if (guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended) {
+			} else if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended) {
 				//HIDE THE WARNING AND ACTIVATE THE OTHER OBJECTS
 				ActivateObjects();
 			}

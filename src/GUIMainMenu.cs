@@ -61,11 +61,11 @@ public class GUIMainMenu : MonoBehaviour {
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	
 		// A release over the button only restores the up image; this button starts no action.
-		foreach (Touch i in Input.touches) {
-			if (guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended && i.phase != TouchPhase.Canceled) {
+		foreach (Touch t in Input.touches) {
+			if (guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled) {
 				//BUTTON CLICKED
 				guiTexture.texture = buttonDown[0];	
-			} else if (guiTexture.HitTest(i.position) && i.phase == TouchPhase.Ended) {
+			} else if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended) {
 				//BUTTON UNCLICKED
 				guiTexture.texture = buttonUp[0];
 			} else {

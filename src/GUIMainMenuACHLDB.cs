@@ -64,13 +64,13 @@ public class GUIMainMenuACHLDB : MonoBehaviour {
 		//INITIAL WORKING POSITION
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 	
-		foreach (Touch i in Input.touches) {
+		foreach (Touch t in Input.touches) {
 			// Each touch overwrites the texture, so with several touches the last one in the list
 			// decides which image shows.
-			if (guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended) {
+			if (guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended) {
 				//BUTTON CLICKED
 				guiTexture.texture = buttonDown[language];	
-			} else if (guiTexture.HitTest(i.position) && i.phase == TouchPhase.Ended) {
+			} else if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended) {
 				//BUTTON UNCLICKED
 				guiTexture.texture = buttonUp[language];
 				// Clicked runs on release over the button only, once per ended touch.

@@ -53,11 +53,11 @@ public class GUIMainMenuAchievements : MonoBehaviour {
 	/// later screen size changes.
 	/// </summary>
 	public void Update () {
-		foreach (Touch i in Input.touches) {
-			if (guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended) {
+		foreach (Touch t in Input.touches) {
+			if (guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended) {
 				//BUTTON CLICKED
 				guiTexture.texture = buttonDown[language];	
-			} else if (guiTexture.HitTest(i.position) && i.phase == TouchPhase.Ended) {
+			} else if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended) {
 				//BUTTON UNCLICKED
 				guiTexture.texture = buttonUp[language];
 				

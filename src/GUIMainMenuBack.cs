@@ -78,11 +78,11 @@ public class GUIMainMenuBack : MonoBehaviour {
 			objectToMove.SendMessage("ChangePosition", movePosition.transform);
 		}
 		
-		foreach (Touch i in Input.touches) {
-			if (guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended && i.phase != TouchPhase.Canceled) {
+		foreach (Touch t in Input.touches) {
+			if (guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled) {
 				//BUTTON CLICKED
 				guiTexture.texture = buttonDown[0];	
-			} else if (guiTexture.HitTest(i.position) && i.phase == TouchPhase.Ended) {
+			} else if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended) {
 				//BUTTON UNCLICKED
 				guiTexture.texture = buttonUp[0];
 				

@@ -52,10 +52,10 @@ public class GUIMainMenuFollowUsNoMoney : MonoBehaviour {
 		//INITIAL WORKING POSITION
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
 
-		foreach (Touch i in Input.touches) {
-			if (guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended) {
+		foreach (Touch t in Input.touches) {
+			if (guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended) {
 				//BUTTON CLICKED
-			} else if (guiTexture.HitTest(i.position) && i.phase == TouchPhase.Ended) {
+			} else if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended) {
 				//BUTTON UNCLICKED
 				Clicked();
 			}

@@ -39,12 +39,12 @@ public class GUIMainMenuInstructions : MonoBehaviour
 		xPos = Screen.width * rappSchermoXPos;
 		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
-		foreach (Touch ua in Input.touches)
+		foreach (Touch t in Input.touches)
 		{
-			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+			if (guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended)
 				guiTexture.texture = buttonDown[language];
 			else
-				if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+				if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended)
 				{
 					guiTexture.texture = buttonUp[language];
 					// The receiver must have a ChangePosition method taking a Transform, or the

@@ -38,15 +38,15 @@ public class GUIMainMenuLikeUs : MonoBehaviour
 		xPos = Screen.width * rappSchermoXPos;
 		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
-		foreach (Touch ua in Input.touches)
+		foreach (Touch t in Input.touches)
 		{
-			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+			if (guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended)
 			{
 				// A touch still down on the button does nothing here; only a touch ending on it
 				// counts.
 				continue;
 			}
-			if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+			if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended)
 				Clicked();
 		}
 	}

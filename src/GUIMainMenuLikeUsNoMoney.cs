@@ -32,15 +32,15 @@ public class GUIMainMenuLikeUsNoMoney : MonoBehaviour
 		xPos = Screen.width * rappSchermoXPos;
 		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
-		foreach (Touch ua in Input.touches)
+		foreach (Touch t in Input.touches)
 		{
-			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+			if (guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended)
 			{
 				// Touches still down are skipped, so the page opens only once, when the touch
 				// lifts.
 				continue;
 			}
-			if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+			if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended)
 				Clicked();
 		}
 	}

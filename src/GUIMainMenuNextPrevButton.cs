@@ -36,19 +36,15 @@ public class GUIMainMenuNextPrevButton : MonoBehaviour
 		xPos = Screen.width * rappSchermoXPos;
 		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - larghezza / 2, larghezza, larghezza);
-		UnityEngine.Touch i;
-		int j = 0;
-		UnityEngine.Touch[] touches = Input.touches;
 		// Every touch sets the texture, so with several touches the last one in the array decides
 		// how the button looks.
-		for(int touchCount = touches.Length; j < touchCount; j++)
+		foreach(Touch t in Input.touches)
 		{
-			i = touches[j];
-			if(guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended && i.phase != TouchPhase.Canceled)
+			if(guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled)
 			{
 				guiTexture.texture = buttonDown;
 			}
-			else if(guiTexture.HitTest(i.position) && i.phase == TouchPhase.Ended)
+			else if(guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended)
 			{
 				// The message fires once, on the frame the touch ends over the button.
 				carContainerObj.SendMessage(eventName);

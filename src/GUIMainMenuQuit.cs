@@ -37,12 +37,12 @@ public class GUIMainMenuQuit : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		foreach (Touch ua in Input.touches)
+		foreach (Touch t in Input.touches)
 		{
-			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+			if (guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended)
 				guiTexture.texture = buttonDown[language];
 			else
-				if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+				if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended)
 				{
 					guiTexture.texture = buttonUp[language];
 					// Application.Quit does nothing in the editor or on platforms where quitting

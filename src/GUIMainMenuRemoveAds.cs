@@ -35,12 +35,12 @@ public class GUIMainMenuRemoveAds : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		foreach (Touch ua in Input.touches)
+		foreach (Touch t in Input.touches)
 		{
-			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+			if (guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended)
 				guiTexture.texture = buttonDown[language];
 			else
-				if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+				if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended)
 				{
 					guiTexture.texture = buttonUp[language];
 					// The check is sent before the move, so the panel state is set when it comes

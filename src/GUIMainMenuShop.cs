@@ -38,12 +38,12 @@ public class GUIMainMenuShop : MonoBehaviour
 		xPos = Screen.width * rappSchermoXPos;
 		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
-		foreach (Touch ua in Input.touches)
+		foreach (Touch t in Input.touches)
 		{
-			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended)
+			if (guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended)
 				guiTexture.texture = buttonDown[language];
 			else
-				if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+				if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended)
 				{
 					guiTexture.texture = buttonUp[language];
 					// Refreshing first means the shop opens with the current total, including

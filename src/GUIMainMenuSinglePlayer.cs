@@ -31,12 +31,12 @@ public class GUIMainMenuSinglePlayer : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		foreach (Touch ua in Input.touches)
+		foreach (Touch t in Input.touches)
 		{
-			if (guiTexture.HitTest(ua.position) && ua.phase != TouchPhase.Ended && ua.phase != TouchPhase.Canceled)
+			if (guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled)
 				guiTexture.texture = buttonDown[0];
 			else
-				if (guiTexture.HitTest(ua.position) && ua.phase == TouchPhase.Ended)
+				if (guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended)
 				{
 					guiTexture.texture = buttonUp[0];
 					// Without a SelectedCar key a warning is shown and the menu is hidden instead

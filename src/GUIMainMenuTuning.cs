@@ -41,17 +41,13 @@ public class GUIMainMenuTuning : MonoBehaviour
 		xPos = Screen.width * rappSchermoXPos;
 		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2, larghezza, altezza);
-		UnityEngine.Touch i;
-		int j = 0;
-		UnityEngine.Touch[] touches = Input.touches;
-		for(int touchCount = touches.Length; j < touchCount; j++)
+		foreach(Touch t in Input.touches)
 		{
-			i = touches[j];
-			if(guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended && i.phase != TouchPhase.Canceled)
+			if(guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled)
 			{
 				guiTexture.texture = buttonDown[language];
 			}
-			else if(guiTexture.HitTest(i.position) && i.phase == TouchPhase.Ended)
+			else if(guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended)
 			{
 				guiTexture.texture = buttonUp[language];
 				// The message is sent after the texture returns to up.

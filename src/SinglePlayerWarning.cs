@@ -37,17 +37,13 @@ public class SinglePlayerWarning : MonoBehaviour
 		xPos = Screen.width * rappSchermoXPos;
 		yPos = Screen.height * rappSchermoYPos;
 		guiTexture.pixelInset = new Rect(xPos - larghezza / 2, yPos - altezza / 2 - adHeight, larghezza, altezza);
-		UnityEngine.Touch i;
-		int j = 0;
-		UnityEngine.Touch[] touches = Input.touches;
-		for(int touchCount = touches.Length; j < touchCount; j++)
+		foreach(Touch t in Input.touches)
 		{
-			i = touches[j];
 			// A touch still in progress over the image does nothing; only a touch ending over it
 			// continues.
-			if(!(guiTexture.HitTest(i.position) && i.phase != TouchPhase.Ended))
+			if(!(guiTexture.HitTest(t.position) && t.phase != TouchPhase.Ended))
 			{
-				if(guiTexture.HitTest(i.position) && i.phase == TouchPhase.Ended)
+				if(guiTexture.HitTest(t.position) && t.phase == TouchPhase.Ended)
 				{
 					ActivateObjects();
 				}
@@ -66,9 +62,7 @@ public class SinglePlayerWarning : MonoBehaviour
 	/// </summary>
 	public virtual void ActivateObjects()
 	{
-		int i;
-		i = 0;
-		for(i = 0; i < objsToDeactivate.Length; i++)
+		for(int i = 0; i < objsToDeactivate.Length; i++)
 		{
 			objsToDeactivate[i].active = true;
 		}
