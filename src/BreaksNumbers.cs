@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shows a car's brake value as four digit images, units to thousands, placed at the screen's left
@@ -79,11 +78,10 @@ public class BreaksNumbers : MonoBehaviour
 		j = 0;
 		tempString = breakToShow.ToString();
 		// Digits are stored least significant first: 1050 gives unitsBreaks {0,5,0,1}.
-		for (int num = tempString.Length - 1; num >= 0; num--)
+		for (int i = tempString.Length - 1; i >= 0; i--)
 		{
-			unitsBreaks[j] = UnityBuiltins.parseInt(tempString[num]);
-			// parseInt on a char yields its character code, so subtracting 48 turns '0'..'9' into
-			// 0..9.
+			unitsBreaks[j] = tempString[i];
+			// A char gives its character code, so subtracting 48 turns '0'..'9' into 0..9.
 			unitsBreaks[j] = unitsBreaks[j] - 48;
 			j++;
 		}

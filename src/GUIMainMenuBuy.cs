@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Purchase button in the saved language; a tap ending on it sends eventName to actionObj.

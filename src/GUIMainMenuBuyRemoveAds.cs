@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Remove-ads purchase button; hidden at start once "RemoveAds" is saved as 1.

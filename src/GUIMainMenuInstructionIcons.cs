@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Centered icon: pixelInset is offset by half its size so the screen ratios mark its middle.

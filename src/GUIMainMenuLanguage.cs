@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Language heading, centered on its screen anchor and lowered by adHeight pixels.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Toggle button for one language: texture 1 when languageID is the saved language, texture 0

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Language toggle for the intro screen; besides saving the choice it tells the intro manager.

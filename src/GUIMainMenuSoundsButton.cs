@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Toggle for one sound setting: shows texture 1 when the saved "Sounds" value equals soundsID.

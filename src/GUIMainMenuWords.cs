@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shows one label whose texture follows the saved language; it is stacked below a screen anchor by

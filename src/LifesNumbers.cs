@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shows a car's life as three digit images: a base value per car plus a saved bonus.
@@ -55,7 +53,7 @@ public class LifesNumbers : MonoBehaviour
 	{
 		// carsLifes and carsKey must have an entry for carIndex; the saved bonus is read under the
 		// car key followed by "Life", and the sum is truncated to an integer.
-		lifeToShow = (int)(carsLifes[carIndex] + PlayerPrefs.GetFloat(RuntimeServices.op_Addition(carsKey[carIndex], "Life"), 0));
+		lifeToShow = (int)(carsLifes[carIndex] + PlayerPrefs.GetFloat(carsKey[carIndex] + "Life", 0));
 		int i;
 		j = 0;
 		tempString = lifeToShow.ToString();
@@ -63,7 +61,7 @@ public class LifesNumbers : MonoBehaviour
 		// digit, so "125" gives 5,2,1.
 		for(i = tempString.Length - 1; i >= 0; unitsLife[j] = unitsLife[j] - 48, --i, ++j)
 		{
-			unitsLife[j] = UnityBuiltins.parseInt(tempString[i]);
+			unitsLife[j] = tempString[i];
 		}
 		// Leading places are zeroed so shorter numbers show leading zeros; unitsLife needs at
 		// least three slots and one per digit.

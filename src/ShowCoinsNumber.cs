@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shows the coins of the current run as five digit images it creates itself, tagged for removal at
@@ -100,7 +99,7 @@ public class ShowCoinsNumber : MonoBehaviour
 		// digit.
 		for(i = tempString.Length - 1; i >= 0; unitsCoins[j] = unitsCoins[j] - 48, --i, ++j)
 		{
-			unitsCoins[j] = UnityBuiltins.parseInt(tempString[i]);
+			unitsCoins[j] = tempString[i];
 		}
 		// After GameOver the images are no longer updated, as the copies may already be gone.
 		if(!gameOver)

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shows the saved coin total as seven digit images with a dollar sign eight widths from the edge,
@@ -63,7 +62,7 @@ public class ShowTotalCoinsNumber : MonoBehaviour
 		// places.
 		for(i = tempString.Length - 1; i >= 0; unitsCoins[j] = unitsCoins[j] - 48, --i, ++j)
 		{
-			unitsCoins[j] = UnityBuiltins.parseInt(tempString[i]);
+			unitsCoins[j] = tempString[i];
 		}
 		// Zero-filling keeps leading zeros visible; unitsCoins needs at least seven slots and one
 		// per digit.
@@ -91,7 +90,7 @@ public class ShowTotalCoinsNumber : MonoBehaviour
 		tempString = coinsToShow.ToString();
 		for(i = tempString.Length - 1; i >= 0; unitsCoins[j] = unitsCoins[j] - 48, --i, ++j)
 		{
-			unitsCoins[j] = UnityBuiltins.parseInt(tempString[i]);
+			unitsCoins[j] = tempString[i];
 		}
 		for(; j < unitsCoins.Length; ++j)
 		{

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shows a car's top speed as three digit images: a base value per car plus a saved bonus.
@@ -55,7 +53,7 @@ public class SpeedNumbers : MonoBehaviour
 	{
 		// carsSpeeds and carsKey must have an entry for carIndex; the bonus is read under the car
 		// key followed by "MaxSpeed", and the sum is truncated to an integer.
-		speedToShow = (int)(carsSpeeds[carIndex] + PlayerPrefs.GetFloat(RuntimeServices.op_Addition(carsKey[carIndex], "MaxSpeed"), 0));
+		speedToShow = (int)(carsSpeeds[carIndex] + PlayerPrefs.GetFloat(carsKey[carIndex] + "MaxSpeed", 0));
 		int i;
 		j = 0;
 		tempString = speedToShow.ToString();
@@ -63,7 +61,7 @@ public class SpeedNumbers : MonoBehaviour
 		// digit, so 240 gives 0,4,2.
 		for(i = tempString.Length - 1; i >= 0; unitsSpeed[j] = unitsSpeed[j] - 48, --i, ++j)
 		{
-			unitsSpeed[j] = UnityBuiltins.parseInt(tempString[i]);
+			unitsSpeed[j] = tempString[i];
 		}
 		// Zero-filling the rest gives leading zeros; unitsSpeed needs at least three slots and one
 		// per digit.
