@@ -20,15 +20,12 @@ public class BackLimitCollider : MonoBehaviour
 	}
 	public virtual void LateUpdate()
 	{
-		float newZ;
-		Vector3 newPosition;
 		// The collider moves only when the target's Z goes beyond the highest Z seen, so it never
 		// moves backwards.
-		if(!(lastTargetTransformZ >= targetTransform.position.z))
+		if(lastTargetTransformZ < targetTransform.position.z)
 		{
-			newZ = targetTransform.position.z + offset.z;
-			newPosition = transform.position;
-			newPosition.z = newZ;
+			Vector3 newPosition = transform.position;
+			newPosition.z = targetTransform.position.z + offset.z;
 			transform.position = newPosition;
 			lastTargetTransformZ = targetTransform.position.z;
 		}

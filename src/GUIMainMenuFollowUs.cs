@@ -76,8 +76,7 @@ public class GUIMainMenuFollowUs : MonoBehaviour {
 	}
 	
 	public IEnumerator ChekInternet() {
-        WWW mywww;
-        mywww = new WWW("http://www.google.it/");
+        WWW mywww = new WWW("http://www.google.it/");
         yield return mywww;
         if (string.IsNullOrEmpty(mywww.error)) {
         	activeInternet = true;

@@ -67,7 +67,6 @@ public class GameOverManagerOld : MonoBehaviour
 		// GameState has saved the lifetime totals by now, so the milestones are paid from them.
 		CheckAchievements();
 		i = UnityEngine.Random.Range(1, 4);
-		DestroyedSpawnTriggersORRoadTiles = null;
 		// Every object tagged DestroyOnGameOver is removed before any screen item is shown. An
 		// empty result skips the loop. Destroy takes effect at the end of the frame, not at once.
 		DestroyedSpawnTriggersORRoadTiles = GameObject.FindGameObjectsWithTag("DestroyOnGameOver");
@@ -1291,9 +1290,5 @@ public class GameOverManagerOld : MonoBehaviour
 				}
 			}
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

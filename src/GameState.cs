@@ -82,9 +82,8 @@ public class GameState : MonoBehaviour {
 		if(!gameOver){
 			for(int j = 0; j< inputGUI.Length; j++){
 				// Input controls are moved far below the screen rather than disabled.
-				int x = -5000;
 				Vector3 pos = inputGUI[j].transform.position;
-				pos.y = x;
+				pos.y = -5000;
 				inputGUI[j].transform.position = pos;
 				inputGUI[j].SendMessage("GameOver");
 			}

@@ -53,7 +53,7 @@ public class LifesSpawner : MonoBehaviour
 
  public void SelectCar ()
  {
-  int temp = 0;
+  int typeIndex = 0;
   int prob;
   
   prob = Random.Range(1, 101);
@@ -64,11 +64,11 @@ public class LifesSpawner : MonoBehaviour
   {
    if (prob <= carsProb[i])
    {
-    temp = i;
+    typeIndex = i;
     break;
    }
   }
-  nextSpawn = carsArr[temp];
+  nextSpawn = carsArr[typeIndex];
  }
  
  public void SetNextSpawn (GameObject next)

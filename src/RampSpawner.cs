@@ -42,12 +42,12 @@ public class RampSpawner : MonoBehaviour {
 	public void SelectRamp(){
 		int typeIndex = 0;
 		//rand entre 1 y 100
-		float iMax = Random.Range(1,101);
+		int prob = Random.Range(1,101);
 		// rampsProb holds ascending cumulative thresholds; with 60 and 100, rolls up to 60 pick
 		// the first ramp. Rolls above every threshold fall back to the first.
 		for(int i = 0; i < rampArr.Length; i ++)
 		{
-			if(iMax <= rampsProb[i])
+			if(prob <= rampsProb[i])
 			{
 				typeIndex = i;
 				break;

@@ -11,11 +11,10 @@ public class RenretoIntro : MonoBehaviour {
 	
 	// Use this for initialization
 	public void Start () {
-		float x = 0;
 		// The logo starts fully transparent and begins fading in after half a second.
-		Color pos = renderer.material.color;
-		pos.a = x;
-		renderer.material.color = pos;
+		Color color = renderer.material.color;
+		color.a = 0;
+		renderer.material.color = color;
 		StartCoroutine(ShowOn());	
 	
 	}
@@ -25,20 +24,18 @@ public class RenretoIntro : MonoBehaviour {
 	
 		if(showOn){
 				// Dividing by 2.5 makes each fade take about 2.5 seconds.
-				float x = renderer.material.color.a + Time.deltaTime /2.5f;
-				Color pos = renderer.material.color;
-				pos.a = x;
-				renderer.material.color = pos;
+				Color color = renderer.material.color;
+				color.a = color.a + Time.deltaTime /2.5f;
+				renderer.material.color = color;
 				// ShowOff is started on every frame until its wait ends, so several coroutines run
 				// briefly.
 				if(renderer.material.color.a > 0.99f){
 					StartCoroutine(ShowOff());
 				}
 		} else if (showOff){
-			float x = renderer.material.color.a - Time.deltaTime /2.5f;
-				Color pos = renderer.material.color;
-				pos.a = x;
-				renderer.material.color = pos;
+				Color color = renderer.material.color;
+				color.a = color.a - Time.deltaTime /2.5f;
+				renderer.material.color = color;
 				// Once faded out, this branch keeps running every frame, so the menu or language
 				// buttons are requested repeatedly.
 				if(renderer.material.color.a < 0.01f){

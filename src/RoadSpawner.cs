@@ -14,16 +14,15 @@ public class RoadSpawner : MonoBehaviour {
 	public int roadTypeProb;
 	
 	public void RoadSpawn() {
-		Instantiate(nextRoad, new Vector3(nextPos.x, nextPos.y, nextPos.z), nextRoad.transform.rotation);
+		Instantiate(nextRoad, nextPos, nextRoad.transform.rotation);
 		
 		// Advances by the Road child's world bound max z, not its length.
 		nextPos.z += nextRoad.transform.Find("Road").renderer.bounds.max.z;
 	}
 	
 	public void SelectNextTypeRoad() {
-		int tempRoadsType = 0;
 		// roadsTypeNumber above four selects no new set and leaves the previous pieces.
-		tempRoadsType = Random.Range(0, roadsTypeNumber);
+		int tempRoadsType = Random.Range(0, roadsTypeNumber);
 		
 		switch(tempRoadsType)
 		{
